@@ -1,10 +1,9 @@
 #pragma warning disable CS0626
 internal unsafe partial class Module {
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern D3DXVECTOR3* D3DXVec3Project(D3DXVECTOR3* p0, D3DXVECTOR3* p1, _D3DVIEWPORT9* p2, D3DXMATRIX* p3, D3DXMATRIX* p4, D3DXMATRIX* p5);
+    public static D3DXVECTOR3* D3DXVec3Project(D3DXVECTOR3* p0, D3DXVECTOR3* p1, _D3DVIEWPORT9* p2, D3DXMATRIX* p3, D3DXMATRIX* p4, D3DXMATRIX* p5) => D3DX9.D3DXVec3Project(p0, p1, p2, p3, p4, p5);
 
+    [global::System.Runtime.InteropServices.DllImport("libm.so.6")]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double sqrt(double p0);
@@ -23,17 +22,11 @@ internal unsafe partial class Module {
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     public static extern D3DXVECTOR3* D3DXVec3TransformCoord(D3DXVECTOR3* p0, D3DXVECTOR3* p1, D3DXMATRIX* p2);
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern D3DXMATRIX* D3DXMatrixRotationQuaternion(D3DXMATRIX* p0, D3DXQUATERNION* p1);
+    public static D3DXMATRIX* D3DXMatrixRotationQuaternion(D3DXMATRIX* p0, D3DXQUATERNION* p1) => D3DX9.D3DXMatrixRotationQuaternion(p0, p1);
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern D3DXQUATERNION* D3DXQuaternionSlerp(D3DXQUATERNION* p0, D3DXQUATERNION* p1, D3DXQUATERNION* p2, float p3);
+    public static D3DXQUATERNION* D3DXQuaternionSlerp(D3DXQUATERNION* p0, D3DXQUATERNION* p1, D3DXQUATERNION* p2, float p3) => D3DX9.D3DXQuaternionSlerp(p0, p1, p2, p3);
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern D3DXQUATERNION* D3DXQuaternionRotationMatrix(D3DXQUATERNION* p0, D3DXMATRIX* p1);
+    public static D3DXQUATERNION* D3DXQuaternionRotationMatrix(D3DXQUATERNION* p0, D3DXMATRIX* p1) => D3DX9.D3DXQuaternionRotationMatrix(p0, p1);
 
     /// <summary>
     /// Sets both components and returns the same pointer, like the 3D form.
