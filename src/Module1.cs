@@ -654,11 +654,11 @@ internal unsafe partial class Module {
                         }
                         return;
                     }
+                    Chara->Start = Chara->On;
                     // The same init pair that a toggle uses, so a looped pass starts from the same
                     // state as a fresh start.
                     Module.AnimeStartInit(Chara->no, Chara->no);
                     Module.AnimeEndInit(Chara, Chara->no, Chara->no);
-                    Chara->Start = Chara->On;
                 }
             }
         }
