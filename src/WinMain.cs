@@ -34,6 +34,7 @@ internal unsafe partial class Module {
         Module.AnimeFramePlus = 0.25F;
         Module.HNost = 0;
         Module.HNoen = 2;
+        Module.No = 0;
         Module.Kflg = 1;
         Module.Btflg = 3;
         Chara.chflag = 1;
