@@ -1,4 +1,4 @@
-// Stand-in: the Win32 and C runtime handle and record types that src/Module1.cs names in its
+// Stand-in: the Win32 and C runtime handle and record types that src/Module.cs names in its
 // extern declarations. There is no window system here and nothing reads their members, so each
 // is an empty struct.
 internal struct HWND__ { }
