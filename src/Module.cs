@@ -31,7 +31,6 @@ internal unsafe partial class Module {
     /// <summary>
     /// Sets both components and returns the same pointer, like the 3D form.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static D3DXVECTOR2* Vec2Construct(D3DXVECTOR2* f, float x, float y)
     {
         f->x = x;
@@ -525,7 +524,6 @@ internal unsafe partial class Module {
     /// <summary>
     /// Leaves all components unset. Callers must write x, y and z before reading them.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static D3DXVECTOR3* Vec3Construct(D3DXVECTOR3* f)
     {
         return f;
@@ -535,7 +533,6 @@ internal unsafe partial class Module {
     /// Sets all three components and returns the same pointer, so the call can be nested in an
     /// expression.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static D3DXVECTOR3* Vec3Construct(D3DXVECTOR3* f, float x, float y, float z)
     {
         f->x = x;
@@ -690,7 +687,6 @@ internal unsafe partial class Module {
     /// <summary>
     /// No elements are set. Use D3DXMatrixIdentity or a D3DX builder before reading the matrix.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static D3DXMATRIX* MatrixConstruct(D3DXMATRIX* thisptr)
     {
         return thisptr;
@@ -699,7 +695,6 @@ internal unsafe partial class Module {
     /// <summary>
     /// Copies the raw 16-bit pattern as is, with no conversion to or from float.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static D3DXFLOAT16* Float16Assign(D3DXFLOAT16* f, D3DXFLOAT16* v)
     {
         f->value = v->value;
@@ -726,7 +721,6 @@ internal unsafe partial class Module {
     /// No components are set. The quaternion must be written before use, for example by
     /// D3DXQuaternionRotationMatrix.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static D3DXQUATERNION* QuaternionConstruct(D3DXQUATERNION* thisptr)
     {
         return thisptr;
@@ -737,7 +731,6 @@ internal unsafe partial class Module {
     /// centre and radius both hold whatever was there until D3DXComputeBoundingSphere or other code
     /// fills them.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static BSPHERE* BSphereConstruct(BSPHERE* thisptr)
     {
         Module.Vec3Construct(&thisptr->o);
@@ -748,7 +741,6 @@ internal unsafe partial class Module {
     /// Neither corner is set here. The box is meaningful only after D3DXComputeBoundingBox writes
     /// p_min and p_max.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static BBOX* BBoxConstruct(BBOX* thisptr)
     {
         Module.Vec3Construct(&thisptr->p_min);
@@ -759,7 +751,6 @@ internal unsafe partial class Module {
     /// <summary>
     /// wk is left unset, just as in the other vector constructors.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     public static COLOR_LINE* ColorLineConstruct(COLOR_LINE* thisptr)
     {
         Module.Vec3Construct(&thisptr->wk);
