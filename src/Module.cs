@@ -14,8 +14,7 @@ internal unsafe partial class Module {
     /// </summary>
     public static float sqrtf(float _X)
     {
-        float sqrt = (float)Module.sqrt(_X);
-        return sqrt;
+        return (float)Module.sqrt(_X);
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -45,8 +44,7 @@ internal unsafe partial class Module {
     public static D3DXVECTOR2* Vec2Subtract(D3DXVECTOR2* f, D3DXVECTOR2* s, D3DXVECTOR2* v)
     {
         Module.Vec2Construct(s, f->x - v->x, f->y - v->y);
-        D3DXVECTOR2* D3DXVECTOR2Ptr = s;
-        return D3DXVECTOR2Ptr;
+        return s;
     }
 
     /// <summary>
@@ -56,8 +54,7 @@ internal unsafe partial class Module {
     public static D3DXVECTOR3* Vec3Add(D3DXVECTOR3* f, D3DXVECTOR3* s, D3DXVECTOR3* v)
     {
         Module.Vec3Construct(s, f->x + v->x, f->y + v->y, f->z + v->z);
-        D3DXVECTOR3* D3DXVECTOR3Ptr = s;
-        return D3DXVECTOR3Ptr;
+        return s;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -69,8 +66,7 @@ internal unsafe partial class Module {
     /// </summary>
     public static float D3DXVec2Length(D3DXVECTOR2* pV)
     {
-        float sqrtf = Module.sqrtf(pV->x * pV->x + pV->y * pV->y);
-        return sqrtf;
+        return Module.sqrtf(pV->x * pV->x + pV->y * pV->y);
     }
 
     /// <summary>
@@ -95,8 +91,7 @@ internal unsafe partial class Module {
         pOut->_22 = 1.0F;
         pOut->_11 = 1.0F;
         pOut->_33 = 1.0F;
-        D3DXMATRIX* D3DXMATRIXPtr = pOut;
-        return D3DXMATRIXPtr;
+        return pOut;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -245,8 +240,7 @@ internal unsafe partial class Module {
     public static D3DXVECTOR3* Vec3Negate(D3DXVECTOR3* f, D3DXVECTOR3* s)
     {
         Module.Vec3Construct(s, -f->x, -f->y, -f->z);
-        D3DXVECTOR3* D3DXVECTOR3Ptr = s;
-        return D3DXVECTOR3Ptr;
+        return s;
     }
 
     /// <summary>
@@ -256,8 +250,7 @@ internal unsafe partial class Module {
     public static D3DXVECTOR3* Vec3ScalarMultiply(D3DXVECTOR3* s, float f, D3DXVECTOR3* v)
     {
         Module.Vec3Construct(s, f * v->x, f * v->y, f * v->z);
-        D3DXVECTOR3* D3DXVECTOR3Ptr = s;
-        return D3DXVECTOR3Ptr;
+        return s;
     }
 
     /// <summary>
@@ -269,8 +262,7 @@ internal unsafe partial class Module {
         f->x = f->x + v->x;
         f->y = f->y + v->y;
         f->z = f->z + v->z;
-        D3DXVECTOR3* D3DXVECTOR3Ptr = f;
-        return D3DXVECTOR3Ptr;
+        return f;
     }
 
     /// <summary>
@@ -279,8 +271,7 @@ internal unsafe partial class Module {
     public static D3DXVECTOR3* Vec3Multiply(D3DXVECTOR3* f, D3DXVECTOR3* s, float v)
     {
         Module.Vec3Construct(s, f->x * v, f->y * v, f->z * v);
-        D3DXVECTOR3* D3DXVECTOR3Ptr = s;
-        return D3DXVECTOR3Ptr;
+        return s;
     }
 
     /// <summary>
@@ -292,10 +283,9 @@ internal unsafe partial class Module {
         // The divisor is inverted once and then multiplied three times. Its value is not checked:
         // a divisor of 0 gives an infinite reciprocal, and the output becomes infinity or NaN (0
         // times infinity).
-        float num = 1.0F / v;
-        Module.Vec3Construct(s, f->x * num, f->y * num, f->z * num);
-        D3DXVECTOR3* D3DXVECTOR3Ptr = s;
-        return D3DXVECTOR3Ptr;
+        float reciprocal = 1.0F / v;
+        Module.Vec3Construct(s, f->x * reciprocal, f->y * reciprocal, f->z * reciprocal);
+        return s;
     }
 
     public static int Vec3Equal(D3DXVECTOR3* f, D3DXVECTOR3* v)
@@ -303,8 +293,7 @@ internal unsafe partial class Module {
         // This is exact float comparison with no tolerance. Values that differ only by rounding,
         // such as 0.1 + 0.2 and 0.3, compare unequal. Any NaN component makes the result 0. The
         // result is 1 or 0, not a bool.
-        int equal = (f->x == v->x && f->y == v->y && f->z == v->z) ? 1 : 0;
-        return equal;
+        return (f->x == v->x && f->y == v->y && f->z == v->z) ? 1 : 0;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -317,8 +306,7 @@ internal unsafe partial class Module {
     /// </summary>
     public static float D3DXVec3Dot(D3DXVECTOR3* pV1, D3DXVECTOR3* pV2)
     {
-        float float1 = pV1->x * pV2->x + pV1->y * pV2->y + pV1->z * pV2->z;
-        return float1;
+        return pV1->x * pV2->x + pV1->y * pV2->y + pV1->z * pV2->z;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -577,8 +565,7 @@ internal unsafe partial class Module {
         pOut->x = pV1->x + s * (pV2->x - pV1->x);
         pOut->y = pV1->y + s * (pV2->y - pV1->y);
         pOut->z = pV1->z + s * (pV2->z - pV1->z);
-        D3DXVECTOR3* D3DXVECTOR3Ptr = pOut;
-        return D3DXVECTOR3Ptr;
+        return pOut;
     }
 
     /// <summary>
@@ -642,10 +629,9 @@ internal unsafe partial class Module {
                     // and keeps playing. A value of 0 sets Stopflag. Any other value returns
                     // without setting Stopflag. In those last two cases Start stays at Eoi + 1 and
                     // animeflag stays 1.
-                    int PlayLoop = Chara->PlayLoop;
-                    if (PlayLoop != 1)
+                    if (Chara->PlayLoop != 1)
                     {
-                        if (PlayLoop == 0)
+                        if (Chara->PlayLoop == 0)
                         {
                             Chara->Stopflag = 1;
                         }
