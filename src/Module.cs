@@ -689,17 +689,15 @@ internal unsafe partial class Module {
 
     /// <summary>
     /// Releases both meshes held in the object and resets its matrix to identity. file_flg is
-    /// cleared last, so code that checks file_flg never sees a half-released object. The byte
-    /// offsets depend on the native MOTIONOBJ layout and must match it exactly.
+    /// cleared last, so code that checks file_flg never sees a half-released object.
     /// </summary>
     public static void XFileDelete(MOTIONOBJ* pData)
     {
-        // The two XFILE slots are 16 bytes apart, at 15640 and 15656.
-        Module.ReleaseMesh((XFILE*)((byte*)pData + 15640));
-        Module.ReleaseMesh((XFILE*)((byte*)pData + 15656));
-        // The matrix at offset 64 goes back to identity, so a part with no mesh is drawn without
+        Module.ReleaseMesh(&pData->xfile);
+        Module.ReleaseMesh(&pData->sphere);
+        // The matrix L goes back to identity, so a part with no mesh is drawn without
         // its previous transform.
-        Module.D3DXMatrixIdentity((D3DXMATRIX*)((byte*)pData + 64));
+        Module.D3DXMatrixIdentity(&pData->L);
         pData->file_flg = 0;
     }
 

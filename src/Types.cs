@@ -1,8 +1,8 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// One part of a character. The layout is explicit so that the byte offsets XFileDelete reads hold
-/// on 32 and 64 bits alike. Chp is the first child and Brs the next sibling.
+/// One part of a character. The layout is explicit so that the fields keep the native part's byte
+/// offsets on 32 and 64 bits alike. Chp is the first child and Brs the next sibling.
 /// </summary>
 [StructLayout(LayoutKind.Explicit)]
 internal unsafe struct MOTIONOBJ
