@@ -1,7 +1,7 @@
 #pragma warning disable CS0626
 internal unsafe partial class Module {
 
-    public static D3DXVECTOR3* D3DXVec3Project(D3DXVECTOR3* p0, D3DXVECTOR3* p1, _D3DVIEWPORT9* p2, D3DXMATRIX* p3, D3DXMATRIX* p4, D3DXMATRIX* p5) => D3DX9.D3DXVec3Project(p0, p1, p2, p3, p4, p5);
+    public static D3DXVECTOR3* D3DXVec3Project(D3DXVECTOR3* pOut, D3DXVECTOR3* pV, _D3DVIEWPORT9* pViewport, D3DXMATRIX* pProjection, D3DXMATRIX* pView, D3DXMATRIX* pWorld) => D3DX9.D3DXVec3Project(pOut, pV, pViewport, pProjection, pView, pWorld);
 
     [global::System.Runtime.InteropServices.DllImport("libm.so.6")]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -21,11 +21,11 @@ internal unsafe partial class Module {
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     public static extern D3DXVECTOR3* D3DXVec3TransformCoord(D3DXVECTOR3* p0, D3DXVECTOR3* p1, D3DXMATRIX* p2);
 
-    public static D3DXMATRIX* D3DXMatrixRotationQuaternion(D3DXMATRIX* p0, D3DXQUATERNION* p1) => D3DX9.D3DXMatrixRotationQuaternion(p0, p1);
+    public static D3DXMATRIX* D3DXMatrixRotationQuaternion(D3DXMATRIX* pOut, D3DXQUATERNION* pQ) => D3DX9.D3DXMatrixRotationQuaternion(pOut, pQ);
 
-    public static D3DXQUATERNION* D3DXQuaternionSlerp(D3DXQUATERNION* p0, D3DXQUATERNION* p1, D3DXQUATERNION* p2, float p3) => D3DX9.D3DXQuaternionSlerp(p0, p1, p2, p3);
+    public static D3DXQUATERNION* D3DXQuaternionSlerp(D3DXQUATERNION* pOut, D3DXQUATERNION* pQ1, D3DXQUATERNION* pQ2, float t) => D3DX9.D3DXQuaternionSlerp(pOut, pQ1, pQ2, t);
 
-    public static D3DXQUATERNION* D3DXQuaternionRotationMatrix(D3DXQUATERNION* p0, D3DXMATRIX* p1) => D3DX9.D3DXQuaternionRotationMatrix(p0, p1);
+    public static D3DXQUATERNION* D3DXQuaternionRotationMatrix(D3DXQUATERNION* pOut, D3DXMATRIX* pM) => D3DX9.D3DXQuaternionRotationMatrix(pOut, pM);
 
     /// <summary>
     /// Sets both components and returns the same pointer, like the 3D form.
